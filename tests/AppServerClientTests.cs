@@ -14,16 +14,16 @@ namespace RemoteClient.Tests
 	public class AppServerClientTests : IDisposable
 	{
 		private static readonly object[] Login = { "01", "NOMINA", "A", "ADMIN", "PC01", "SQL", "1.0", "N" };
-		private readonly string puerto;
+		private readonly int puerto;
 		private ServiceHost host;
 
 		public AppServerClientTests()
 		{
 			TcpListener libre = new TcpListener(IPAddress.Loopback, 0);
 			libre.Start();
-			puerto = ((IPEndPoint)libre.LocalEndpoint).Port.ToString();
+			puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
 			libre.Stop();
-			host = AppServerService.Iniciar(int.Parse(puerto));
+			host = AppServerService.Iniciar(puerto);
 		}
 
 		public void Dispose()
@@ -31,10 +31,16 @@ namespace RemoteClient.Tests
 			host.Abort();
 		}
 
-		private AppServerClient Cliente(object[] login)
+		private AppServerClient Conectar()
 		{
 			AppServerClient cliente = new AppServerClient();
-			cliente.Set_Appserver("127.0.0.1", puerto);
+			cliente.Set_Appserver("127.0.0.1", puerto.ToString());
+			return cliente;
+		}
+
+		private AppServerClient Cliente(object[] login)
+		{
+			AppServerClient cliente = Conectar();
 			object datos;
 			string error;
 			cliente.ProgramLogin(login, out datos, out error);
@@ -44,14 +50,13 @@ namespace RemoteClient.Tests
 		private void ReiniciarServidor()
 		{
 			host.Abort();
-			host = AppServerService.Iniciar(int.Parse(puerto));
+			host = AppServerService.Iniciar(puerto);
 		}
 
 		[Fact]
 		public void ProgramLogin_DevuelveMenuYPath_ORechazaUsuarioVacio()
 		{
-			AppServerClient cliente = new AppServerClient();
-			cliente.Set_Appserver("127.0.0.1", puerto);
+			AppServerClient cliente = Conectar();
 			object datos;
 			string error;
 			Assert.Equal(0, cliente.ProgramLogin(Login, out datos, out error));
@@ -191,8 +196,7 @@ namespace RemoteClient.Tests
 		[Fact]
 		public void FallaDelServidor_LlegaComoCOMExceptionConSuMensaje()
 		{
-			AppServerClient cliente = new AppServerClient();
-			cliente.Set_Appserver("127.0.0.1", puerto);
+			AppServerClient cliente = Conectar();
 			COMException error = Assert.Throws<COMException>(() => cliente.AS_GetProviderNames());
 			Assert.Equal("Sesión sin ingreso: llame primero a ProgramLogin", error.Message);
 		}
