@@ -30,7 +30,7 @@ namespace RemoteClient
 		private void InicializaServer()
         {
             Set_Appserver(g_valueA, g_valueB);
-            if (ProgramLogin(g_data_in, out g_data_out, out g_Txterror) == 1)
+            if (ProgramLogin(g_data_in, out g_data_out, out g_Txterror) != 0)
             {
                 throw new COMException(g_Txterror);
             }
@@ -46,6 +46,10 @@ namespace RemoteClient
 		{
 			g_valueA = valueA;
             g_valueB = valueB;
+            if (com != null)
+            {
+                ((IClientChannel)com).Abort();
+            }
             com = new KactusDiscovery.ServiceWrapper<RemoteClient.ServiceReference.IAppServerService>(valueA, valueB).Channel;
 		}
 		#region IAppServer Members
@@ -85,16 +89,9 @@ namespace RemoteClient
                 }
                 return Result;
             }
-            catch (TimeoutException)
+            catch (TimeoutException ex)
             {
-                InicializaServer();
-                object Result = null;
-                Result = com.AS_ApplyUpdates(ProviderName, Delta, MaxErrors, out ErrorCount, ref OwnerData); 
-                if (Result == null)
-                {
-                    return DBNull.Value;
-                }
-                return Result;
+                throw new COMException(ex.GetType().FullName + this.Message);
             }
             catch (Exception ex)
             {

@@ -85,13 +85,17 @@ namespace RemoteClient.Tests
 		}
 
 		[Fact]
-		public void AS_ApplyUpdates_SinErroresDevuelveDBNull()
+		public void AS_ApplyUpdates_SinErroresDevuelveDBNull_YTrasTimeoutNoReenviaElDelta()
 		{
+			AppServerClient cliente = Cliente(Login);
 			object ownerData = "od";
 			int errores;
-			Assert.Equal(DBNull.Value, Cliente(Login).AS_ApplyUpdates("dsp", "delta", 3, out errores, ref ownerData));
+			Assert.Equal(DBNull.Value, cliente.AS_ApplyUpdates("dsp", "delta", 3, out errores, ref ownerData));
 			Assert.Equal(0, errores);
 			Assert.Equal("AS_ApplyUpdates[dsp|delta|3|od] ADMIN@01", ownerData);
+			ReiniciarServidor();
+			COMException error = Assert.Throws<COMException>(() => cliente.AS_ApplyUpdates("dsp", "delta", 3, out errores, ref ownerData));
+			Assert.StartsWith("System.TimeoutException", error.Message);
 		}
 
 		[Fact]
