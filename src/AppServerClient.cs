@@ -1,11 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.Runtime.InteropServices;
-using System.Security.Principal;
 using Midas;
-using System.Security.AccessControl;
-using System.Security.Cryptography;
-using D = System.DBNull;
 
 namespace RemoteClient
 {
