@@ -17,15 +17,15 @@ namespace RemoteClient
 
         private object g_data_in, g_data_out;
         private String g_Txterror;
-        private String g_valueA;
-        private String g_valueB;
+        private String g_IP;
+        private String g_Puerto;
 		private String Message = "El tiempo de inactividad ha sido superado, por favor ingrese nuevamente";
 		
 		#region Metodos Adicionales
 
 		private void InicializaServer()
         {
-            Set_Appserver(g_valueA, g_valueB);
+            Set_Appserver(g_IP, g_Puerto);
             if (ProgramLogin(g_data_in, out g_data_out, out g_Txterror) != 0)
             {
                 throw new COMException(g_Txterror);
@@ -40,8 +40,8 @@ namespace RemoteClient
 		/// <param name="valueB">Puerto </param>
 		public void Set_Appserver(string valueA, string valueB)
 		{
-			g_valueA = valueA;
-            g_valueB = valueB;
+			g_IP = valueA;
+            g_Puerto = valueB;
             if (com != null)
             {
                 ((IClientChannel)com).Abort();

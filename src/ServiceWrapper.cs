@@ -11,11 +11,11 @@ namespace KactusDiscovery
 		/// <summary>
 		/// Abre el canal a net.tcp://IP:Puerto/AppServer
 		/// </summary>
-		/// <param name="valueA">IP </param>
-		/// <param name="valueB">Puerto </param>
-		public ServiceWrapper(string valueA, string valueB)
+		/// <param name="ip">IP </param>
+		/// <param name="puerto">Puerto </param>
+		public ServiceWrapper(string ip, string puerto)
 		{
-			ChannelFactory<T> factory = new ChannelFactory<T>(new NetTcpBinding(), new EndpointAddress("net.tcp://" + valueA + ":" + valueB + "/AppServer"));
+			ChannelFactory<T> factory = new ChannelFactory<T>(new NetTcpBinding(), new EndpointAddress("net.tcp://" + ip + ":" + puerto + "/AppServer"));
 			Channel = factory.CreateChannel();
 		}
 
