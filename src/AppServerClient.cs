@@ -62,8 +62,7 @@ namespace RemoteClient
         {
             try 
             {
-                object Result = null;
-                Result = com.AS_ApplyUpdates(ProviderName, Delta, MaxErrors, out ErrorCount, ref OwnerData); 
+                object Result = com.AS_ApplyUpdates(ProviderName, Delta, MaxErrors, out ErrorCount, ref OwnerData); 
                 if (Result == null)
                 {
                     return DBNull.Value;
@@ -77,8 +76,7 @@ namespace RemoteClient
             catch (CommunicationException)
             {
                 InicializaServer();
-                object Result = null;
-                Result = com.AS_ApplyUpdates(ProviderName, Delta, MaxErrors, out ErrorCount, ref OwnerData); 
+                object Result = com.AS_ApplyUpdates(ProviderName, Delta, MaxErrors, out ErrorCount, ref OwnerData); 
                 if (Result == null)
                 {
                     return DBNull.Value;
@@ -116,7 +114,7 @@ namespace RemoteClient
 			{
 				Params = "";
 			}
-			if (Params is object[] && !(Params is DBNull))
+			if (Params is object[])
 			{
             	arrStData = (object[])Params;
 			}
@@ -127,8 +125,7 @@ namespace RemoteClient
 			}
             try
             {
-            	object Result;
-            	Result = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref arrStData, ref OwnerData);  
+            	object Result = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref arrStData, ref OwnerData);  
 				Params = "";
 				return Result; 
 			}
@@ -139,16 +136,14 @@ namespace RemoteClient
             catch (CommunicationException)
             {
                 InicializaServer(); 
-                object Result;
-                Result = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref arrStData, ref OwnerData); 
+                object Result = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref arrStData, ref OwnerData); 
 				Params = "";
 				return Result; 
             }
             catch (TimeoutException)
             {
                 InicializaServer(); 
-                object Result;
-                Result = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref arrStData, ref OwnerData); 
+                object Result = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref arrStData, ref OwnerData); 
 				Params = "";
 				return Result; 
             }
@@ -382,8 +377,7 @@ namespace RemoteClient
             try
 			{
             	object[] arrStDataOut;
-				int intRetorno;
-				intRetorno = com.Generic(arrStData,out arrStDataOut);
+				int intRetorno = com.Generic(arrStData,out arrStDataOut);
 				pDataOUT = arrStDataOut;
 				return intRetorno;
         	}
@@ -498,8 +492,7 @@ namespace RemoteClient
             try
 			{
             	object[] arrStDataIN = (object[])pDataIN;
-				int intRetorno = com.GenerarRMT(arrStDataIN);
-				return intRetorno;
+				return com.GenerarRMT(arrStDataIN);
 			}            	
             catch (FaultException fault)
             {
@@ -556,10 +549,9 @@ namespace RemoteClient
             try
             {
                 object[] arrStData = (object[])pDataIN;
-                object[] arstStDataOut;
-                int retorno;
-                retorno = com.EjecutarSQL(arrStData, out arstStDataOut, out pStError);
-                pDataOUT = arstStDataOut;
+                object[] arrStDataOut;
+                int retorno = com.EjecutarSQL(arrStData, out arrStDataOut, out pStError);
+                pDataOUT = arrStDataOut;
                 return retorno;
             }
             catch (FaultException fault)
@@ -569,23 +561,19 @@ namespace RemoteClient
             catch (CommunicationException)
             {
                 InicializaServer();
-                object[] arrStData;
-                arrStData = (object[])pDataIN;
-                object[] arstStDataOut;
-                int retorno;
-                retorno = com.EjecutarSQL(arrStData, out arstStDataOut, out pStError);
-                pDataOUT = arstStDataOut;
+                object[] arrStData = (object[])pDataIN;
+                object[] arrStDataOut;
+                int retorno = com.EjecutarSQL(arrStData, out arrStDataOut, out pStError);
+                pDataOUT = arrStDataOut;
                 return retorno;
             }
             catch (TimeoutException)
             {
                 InicializaServer();
-                object[] arrStData;
-                arrStData = (object[])pDataIN;
-                object[] arstStDataOut;
-                int retorno;
-                retorno = com.EjecutarSQL(arrStData, out arstStDataOut, out pStError);
-                pDataOUT = arstStDataOut;
+                object[] arrStData = (object[])pDataIN;
+                object[] arrStDataOut;
+                int retorno = com.EjecutarSQL(arrStData, out arrStDataOut, out pStError);
+                pDataOUT = arrStDataOut;
                 return retorno;
             }
             catch (Exception ex)
